@@ -10,7 +10,7 @@ namespace TestUtility
 	/// All state is the single WindowsOS flag, so the class is not instantiated and every call is
 	/// routed per invocation.
 	/// </summary>
-	public class ApiClass
+	public partial class ApiClass
     {
         /// <summary>
         /// Every public wrapper reads this flag on each call, so it must be set before lib_init and

@@ -4,41 +4,10 @@ using System.Runtime.InteropServices;
 
 namespace TestUtility
 {
-    public class ApiClass
+    public partial class ApiClass
     {
-        /// <summary>
-        /// Every wrapper below reads this flag on each call, so set it before lib_init. Changing it
-        /// later sends calls to the other library, which lib_init did not set up.
-        /// </summary>
-        public static bool       WindowsOS = true;
         public const byte ENABLED = 0x5A;
         public const byte DISABLED = 0xA5;
-        /// <summary>
-        /// Returns 0 on success and -1 on any nonzero result from the native init. On failure it
-        /// shows a message box, so call it on the UI thread.
-        /// </summary>
-        public static int lib_init()
-        {
-            if(WindowsOS)
-            {
-                if(windows_lib_init() == 0)
-                    return 0;
-                MessageBox.Show("Please Enable Windows Test Mode");
-                return -1;
-            }
-            else
-            {
-                if (libw83627_init() == 0)
-                    return 0;
-                MessageBox.Show("Please Check You are root");
-                return -1;
-            }
-        }
-
-        // => System constant
-        private const string LINUX_LIB_NAME = "libgalleren.so";
-        private const string WINDOWS_LIB_NAME = "GallerenLib.dll";
-
         // => Super IO register
         public const byte    PORT0_DATA = 0x78;
         public const byte    PORT0_REG  = 0x98;
@@ -65,6 +34,7 @@ namespace TestUtility
         // => sensor definition
 
         public const byte    G_SENSOR_ADDRESS = 0xA6;
+        public const byte    PSU_ADDRESS = 0xB0;
 
         #region Node dll function
         /// <summary>
@@ -72,12 +42,6 @@ namespace TestUtility
         /// sets can sit side by side. A library is loaded on the first call into it, so the unused
         /// platform's library is never loaded.
         /// </summary>
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "lib_init")]
-        static extern int   libw83627_init();
-
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "lib_init")]
-        static extern int   windows_lib_init();
-
         [DllImport(LINUX_LIB_NAME, EntryPoint = "readPort")]
         static extern byte   linux_readPort(byte nPort);
 
@@ -122,11 +86,107 @@ namespace TestUtility
         [DllImport(WINDOWS_LIB_NAME, EntryPoint = "i2c_write_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
         static extern int   windows_i2c_write_byte(byte device_address, byte index, byte data);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "lib_close")]
-        static extern void   linux_lib_close();
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_chassis_open_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_get_chassis_open_status();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "lib_close")]
-        static extern void   windows_lib_close();
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_chassis_open_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_get_chassis_open_status();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "set_chassis_open", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_set_chassis_open(int open);
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "set_chassis_open", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_set_chassis_open(int open);
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_temperature", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_get_i2c_psu_temperature();
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_temperature", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_get_i2c_psu_temperature();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_3V3", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double linux_get_i2c_psu_vout_3V3();
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_3V3", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double windows_get_i2c_psu_vout_3V3();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_5V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double linux_get_i2c_psu_vout_5V();
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_5V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double windows_get_i2c_psu_vout_5V();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_12V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double linux_get_i2c_psu_vout_12V();
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_12V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double windows_get_i2c_psu_vout_12V();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_fan_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_get_i2c_psu_fan_status(int fan);
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_fan_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_get_i2c_psu_fan_status(int fan);
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_get_i2c_psu_status(int psu);
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_get_i2c_psu_status(int psu);
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "i2c_close", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern void  linux_i2c_close();
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "i2c_close", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern void  windows_i2c_close();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_12V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double linux_pmbus_read_vout_12V();
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_12V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double windows_pmbus_read_vout_12V();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_3V3", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double linux_pmbus_read_vout_3V3();
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_3V3", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double windows_pmbus_read_vout_3V3();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_5V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double linux_pmbus_read_vout_5V();
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_5V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern double windows_pmbus_read_vout_5V();
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_pmbus_psu_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_get_pmbus_psu_status(int psu);
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_pmbus_psu_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_get_pmbus_psu_status(int psu);
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_pmbus_read_byte(byte command);
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_pmbus_read_byte(byte command);
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_word", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_pmbus_read_word(byte command);
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_word", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_pmbus_read_word(byte command);
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_ascii", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_pmbus_read_ascii(byte command, byte[] data);
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_ascii", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_pmbus_read_ascii(byte command, byte[] data);
+
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_write_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   linux_pmbus_write_byte(byte command, byte data);
+
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_write_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        static extern int   windows_pmbus_write_byte(byte command, byte data);
         #endregion
 
         #region API Interface
@@ -183,6 +243,16 @@ namespace TestUtility
         }
 
         /// <summary>
+        /// Reads a register of the power supply at PSU_ADDRESS and returns the byte read.
+        /// </summary>
+        public static byte i2c_read_byte(byte index)
+        {
+            byte data = 0;
+            i2c_read_byte(PSU_ADDRESS, index, ref data);
+            return data;
+        }
+
+        /// <summary>
         /// Returns the native status unchanged.
         /// </summary>
         public static int i2c_write_byte(byte device_address, byte index, byte data)
@@ -193,15 +263,140 @@ namespace TestUtility
                 return linux_i2c_write_byte(device_address, index, data);
         }
 
-        /// <summary>
-        /// Closes only the library WindowsOS currently selects.
-        /// </summary>
-        public static void lib_close()
+        public static int get_chassis_open_status()
         {
             if(WindowsOS)
-                windows_lib_close();
+                return windows_get_chassis_open_status();
             else
-                linux_lib_close();
+                return linux_get_chassis_open_status();
+        }
+
+        public static int set_chassis_open(int open)
+        {
+            if(WindowsOS)
+                return windows_set_chassis_open(open);
+            else
+                return linux_set_chassis_open(open);
+        }
+
+        public static int get_i2c_psu_temperature()
+        {
+            if(WindowsOS)
+                return windows_get_i2c_psu_temperature();
+            else
+                return linux_get_i2c_psu_temperature();
+        }
+
+        public static double get_i2c_psu_vout_3V3()
+        {
+            if(WindowsOS)
+                return windows_get_i2c_psu_vout_3V3();
+            else
+                return linux_get_i2c_psu_vout_3V3();
+        }
+
+        public static double get_i2c_psu_vout_5V()
+        {
+            if(WindowsOS)
+                return windows_get_i2c_psu_vout_5V();
+            else
+                return linux_get_i2c_psu_vout_5V();
+        }
+
+        public static double get_i2c_psu_vout_12V()
+        {
+            if(WindowsOS)
+                return windows_get_i2c_psu_vout_12V();
+            else
+                return linux_get_i2c_psu_vout_12V();
+        }
+
+        public static int get_i2c_psu_fan_status(int fan)
+        {
+            if(WindowsOS)
+                return windows_get_i2c_psu_fan_status(fan);
+            else
+                return linux_get_i2c_psu_fan_status(fan);
+        }
+
+        public static int get_i2c_psu_status(int psu)
+        {
+            if(WindowsOS)
+                return windows_get_i2c_psu_status(psu);
+            else
+                return linux_get_i2c_psu_status(psu);
+        }
+
+        public static void i2c_close()
+        {
+            if(WindowsOS)
+                windows_i2c_close();
+            else
+                linux_i2c_close();
+        }
+
+        public static double pmbus_read_vout_12V()
+        {
+            if(WindowsOS)
+                return windows_pmbus_read_vout_12V();
+            else
+                return linux_pmbus_read_vout_12V();
+        }
+
+        public static double pmbus_read_vout_3V3()
+        {
+            if(WindowsOS)
+                return windows_pmbus_read_vout_3V3();
+            else
+                return linux_pmbus_read_vout_3V3();
+        }
+
+        public static double pmbus_read_vout_5V()
+        {
+            if(WindowsOS)
+                return windows_pmbus_read_vout_5V();
+            else
+                return linux_pmbus_read_vout_5V();
+        }
+
+        public static int get_pmbus_psu_status(int psu)
+        {
+            if(WindowsOS)
+                return windows_get_pmbus_psu_status(psu);
+            else
+                return linux_get_pmbus_psu_status(psu);
+        }
+
+        public static int pmbus_read_byte(byte command)
+        {
+            if(WindowsOS)
+                return windows_pmbus_read_byte(command);
+            else
+                return linux_pmbus_read_byte(command);
+        }
+
+        public static int pmbus_read_word(byte command)
+        {
+            if(WindowsOS)
+                return windows_pmbus_read_word(command);
+            else
+                return linux_pmbus_read_word(command);
+        }
+
+        public static int pmbus_read_ascii(byte command, byte[] data)
+        {
+            if(WindowsOS)
+                return windows_pmbus_read_ascii(command, data);
+            else
+                return linux_pmbus_read_ascii(command, data);
+        }
+
+        public static int pmbus_write_byte(byte command, byte data)
+        {
+            if(WindowsOS)
+                return windows_pmbus_write_byte(command, data);
+            else
+                return linux_pmbus_write_byte(command, data);
         }
         #endregion
     }
