@@ -70,7 +70,8 @@ namespace TestUtility
         }
 
         /// <summary>
-        /// Both buttons of a group raise this on a switch; only the one being checked writes.
+        /// Both buttons of a group raise this on a switch; only the one being checked writes. A
+        /// refused write shows the error, then the group shows the stored state again.
         /// </summary>
         private void actionButton_CheckedChanged(object sender, EventArgs e)
         {
@@ -84,6 +85,7 @@ namespace TestUtility
             if (setters[i](Convert.ToInt32(pairNumeric.Value), action) != 0)
             {
                 MessageBox.Show(string.Format("Set Bypass {0} Error", actionNames[i]), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowActions();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using TestUtility;
 using Xunit;
@@ -25,6 +26,16 @@ namespace TestUtility.Tests
 
             disabled[2].Checked = true;
             Assert.Equal(ApiClass.DISABLED, ApiClass.get_bypass_poweroff_action(1));
+
+            // Pair 3 refuses every setting: after the error the group shows the stored state again.
+            pair.Value = 3;
+            using (Timer dismiss = new Timer { Interval = 300 })
+            {
+                dismiss.Tick += (sender, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) open.Close(); };
+                dismiss.Start();
+                enabled[0].Checked = true;
+            }
+            Assert.True(disabled[0].Checked);
             Ui.Close(form);
         }
     }
