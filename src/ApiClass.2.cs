@@ -168,7 +168,7 @@ namespace TestUtility
         [DllImport(WINDOWS_LIB_NAME, EntryPoint = "getLCMPICVER", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
         private static extern void windows_getLCMPICVER(byte[] ver);
         [DllImport(LINUX_LIB_NAME, EntryPoint = "setBacklight", CallingConvention = CallingConvention.Cdecl)]
-        private static extern int  liunx_setBacklight(int mode);
+        private static extern int  linux_setBacklight(int mode);
         [DllImport(WINDOWS_LIB_NAME, EntryPoint = "setBacklight", CallingConvention = CallingConvention.Cdecl)]
         private static extern int windows_setBacklight(int mode);
         /// <summary>
@@ -568,7 +568,7 @@ namespace TestUtility
             }
             else
             {
-                return liunx_setBacklight(mode);
+                return linux_setBacklight(mode);
             }
         }
         public static void graphicwritelcm(int x, int y, byte data)

@@ -13,7 +13,7 @@ namespace TestUtility
 		private Panel panel1;
 		private Button wdtStopButton;
 		private Button wdtStartButton;
-		private Label wdValuetLabel;
+		private Label wdtValueLabel;
 		private NumericUpDown wdtValue;
 		private Label wdtLabel;
 		private Timer wdtTimer;
@@ -85,7 +85,7 @@ namespace TestUtility
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.wdtStopButton = new System.Windows.Forms.Button();
 			this.wdtStartButton = new System.Windows.Forms.Button();
-			this.wdValuetLabel = new System.Windows.Forms.Label();
+			this.wdtValueLabel = new System.Windows.Forms.Label();
 			this.wdtValue = new System.Windows.Forms.NumericUpDown();
 			this.wdtLabel = new System.Windows.Forms.Label();
 			this.wdtTimer = new System.Windows.Forms.Timer(this.components);
@@ -94,7 +94,7 @@ namespace TestUtility
 			this.SuspendLayout();
 			this.panel1.Controls.Add(this.wdtStopButton);
 			this.panel1.Controls.Add(this.wdtStartButton);
-			this.panel1.Controls.Add(this.wdValuetLabel);
+			this.panel1.Controls.Add(this.wdtValueLabel);
 			this.panel1.Controls.Add(this.wdtValue);
 			this.panel1.Controls.Add(this.wdtLabel);
 			this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -116,12 +116,12 @@ namespace TestUtility
 			this.wdtStartButton.Text = "Start";
 			this.wdtStartButton.UseVisualStyleBackColor = true;
 			this.wdtStartButton.Click += new System.EventHandler(this.wdtStartButton_Click);
-			this.wdValuetLabel.AutoSize = true;
-			this.wdValuetLabel.Location = new System.Drawing.Point(131, 14);
-			this.wdValuetLabel.Name = "wdValuetLabel";
-			this.wdValuetLabel.Size = new System.Drawing.Size(100, 17);
-			this.wdValuetLabel.TabIndex = 12;
-			this.wdValuetLabel.Text = "value = 1~255";
+			this.wdtValueLabel.AutoSize = true;
+			this.wdtValueLabel.Location = new System.Drawing.Point(131, 14);
+			this.wdtValueLabel.Name = "wdtValueLabel";
+			this.wdtValueLabel.Size = new System.Drawing.Size(100, 17);
+			this.wdtValueLabel.TabIndex = 12;
+			this.wdtValueLabel.Text = "value = 1~255";
 			this.wdtValue.Location = new System.Drawing.Point(134, 34);
 			int[] bits = new int[4];
 			bits[0] = 255;
