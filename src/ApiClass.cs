@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Security.Cryptography.X509Certificates;
 using System.Runtime.InteropServices;
 
 namespace TestUtility
@@ -69,123 +68,125 @@ namespace TestUtility
         [DllImport(LINUX_LIB_NAME, EntryPoint = "wdt_disable")]
         static extern void   linux_wdt_disable();
 
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "wdt_disable")]
+        static extern void   windows_wdt_disable();
+
         /// <summary>
         /// The I2C entries below are declared Cdecl. The other entries use the default calling
         /// convention.
         /// </summary>
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "wdt_disable")]
-        static extern void   windows_wdt_disable();[DllImport(LINUX_LIB_NAME, EntryPoint = "i2c_read_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "i2c_read_byte", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_i2c_read_byte(byte device_address, byte index, ref byte data);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "i2c_read_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "i2c_read_byte", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_i2c_read_byte(byte device_address, byte index, ref byte data);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "i2c_write_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "i2c_write_byte", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_i2c_write_byte(byte device_address, byte index, byte data);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "i2c_write_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "i2c_write_byte", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_i2c_write_byte(byte device_address, byte index, byte data);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_chassis_open_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_chassis_open_status", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_get_chassis_open_status();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_chassis_open_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_chassis_open_status", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_get_chassis_open_status();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "set_chassis_open", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "set_chassis_open", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_set_chassis_open(int open);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "set_chassis_open", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "set_chassis_open", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_set_chassis_open(int open);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_temperature", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_temperature", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_get_i2c_psu_temperature();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_temperature", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_temperature", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_get_i2c_psu_temperature();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_3V3", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_3V3", CallingConvention = CallingConvention.Cdecl)]
         static extern double linux_get_i2c_psu_vout_3V3();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_3V3", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_3V3", CallingConvention = CallingConvention.Cdecl)]
         static extern double windows_get_i2c_psu_vout_3V3();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_5V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_5V", CallingConvention = CallingConvention.Cdecl)]
         static extern double linux_get_i2c_psu_vout_5V();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_5V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_5V", CallingConvention = CallingConvention.Cdecl)]
         static extern double windows_get_i2c_psu_vout_5V();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_12V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_vout_12V", CallingConvention = CallingConvention.Cdecl)]
         static extern double linux_get_i2c_psu_vout_12V();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_12V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_vout_12V", CallingConvention = CallingConvention.Cdecl)]
         static extern double windows_get_i2c_psu_vout_12V();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_fan_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_fan_status", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_get_i2c_psu_fan_status(int fan);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_fan_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_fan_status", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_get_i2c_psu_fan_status(int fan);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_i2c_psu_status", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_get_i2c_psu_status(int psu);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_i2c_psu_status", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_get_i2c_psu_status(int psu);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "i2c_close", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "i2c_close", CallingConvention = CallingConvention.Cdecl)]
         static extern void  linux_i2c_close();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "i2c_close", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "i2c_close", CallingConvention = CallingConvention.Cdecl)]
         static extern void  windows_i2c_close();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_12V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_12V", CallingConvention = CallingConvention.Cdecl)]
         static extern double linux_pmbus_read_vout_12V();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_12V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_12V", CallingConvention = CallingConvention.Cdecl)]
         static extern double windows_pmbus_read_vout_12V();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_3V3", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_3V3", CallingConvention = CallingConvention.Cdecl)]
         static extern double linux_pmbus_read_vout_3V3();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_3V3", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_3V3", CallingConvention = CallingConvention.Cdecl)]
         static extern double windows_pmbus_read_vout_3V3();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_5V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_vout_5V", CallingConvention = CallingConvention.Cdecl)]
         static extern double linux_pmbus_read_vout_5V();
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_5V", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_vout_5V", CallingConvention = CallingConvention.Cdecl)]
         static extern double windows_pmbus_read_vout_5V();
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_pmbus_psu_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "get_pmbus_psu_status", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_get_pmbus_psu_status(int psu);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_pmbus_psu_status", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "get_pmbus_psu_status", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_get_pmbus_psu_status(int psu);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_byte", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_pmbus_read_byte(byte command);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_byte", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_pmbus_read_byte(byte command);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_word", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_word", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_pmbus_read_word(byte command);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_word", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_word", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_pmbus_read_word(byte command);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_ascii", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_read_ascii", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_pmbus_read_ascii(byte command, byte[] data);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_ascii", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_read_ascii", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_pmbus_read_ascii(byte command, byte[] data);
 
-        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_write_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(LINUX_LIB_NAME, EntryPoint = "pmbus_write_byte", CallingConvention = CallingConvention.Cdecl)]
         static extern int   linux_pmbus_write_byte(byte command, byte data);
 
-        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_write_byte", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [DllImport(WINDOWS_LIB_NAME, EntryPoint = "pmbus_write_byte", CallingConvention = CallingConvention.Cdecl)]
         static extern int   windows_pmbus_write_byte(byte command, byte data);
         #endregion
 
