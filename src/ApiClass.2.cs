@@ -21,12 +21,12 @@ namespace TestUtility
 
         private const String LINUX_LIB_NAME = "libw83627.so";
         private const String WINDOWS_LIB_NAME = "GallerenLib.dll";
-        // display mode definitions
+        // cursor action definitions
         public const int HOME      = 1;
         public const int MOVERIGHT = 2;
         public const int MOVELEFT  = 3;
         public const int MOVEBACK  = 4;
-        // cursor action definitions
+        // keypad key definitions
         public const int UP    = 1;
         public const int DOWN  = 2;
         public const int RIGHT = 3;
