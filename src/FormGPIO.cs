@@ -47,7 +47,7 @@ namespace TestUtility
         {
             int status = 0;
 
-            status = ApiClass.readPort(0x78);
+            status = ApiClass.readPort(ApiClass.PORT0_DATA);
 
             // Invoke blocks until the delegate has run, so the captured i and status still hold
             // this pass's values. With an asynchronous call the shared loop variable could reach 4
@@ -68,7 +68,7 @@ namespace TestUtility
                 }));
             }
 
-            status = ApiClass.readPort(0x79);
+            status = ApiClass.readPort(ApiClass.PORT1_DATA);
 
             for (int i = 0; i < 4; i++)
             {
@@ -94,7 +94,7 @@ namespace TestUtility
         private void GetGPOStatus()
         {
             byte status = 0;
-            status = ApiClass.readPort(0x78);
+            status = ApiClass.readPort(ApiClass.PORT0_DATA);
             for (int i = 0; i < 4; i++)
             {
                 if ((status & (0x01 << (i + 4))) > 0)
@@ -109,7 +109,7 @@ namespace TestUtility
                 }
             }
 
-            status = ApiClass.readPort(0x79);
+            status = ApiClass.readPort(ApiClass.PORT1_DATA);
             for (int i = 0; i < 4; i++)
             {
                 if ((status & (0x01 << (i + 4))) > 0)
@@ -134,7 +134,7 @@ namespace TestUtility
 
             bitIndex = Convert.ToByte(info[0]);
             int action = Convert.ToInt32(info[1]);
-            status = Convert.ToByte(ApiClass.readPort(0x78));
+            status = ApiClass.readPort(ApiClass.PORT0_DATA);
 
             // State 1 means the switch showed on. With bitIndex 5 and status 0xA5, 0xA5 ^ 0x20
             // gives 0x85; the other branch turns 0x85 | 0x20 back into 0xA5.
@@ -143,14 +143,14 @@ namespace TestUtility
                 pb.Image = Resources.switch_off;
                 pb.Tag = string.Format("{0};0", bitIndex);
                 status = Convert.ToByte(status ^ (0x01 << bitIndex));
-                ApiClass.writePort(0x78, status);
+                ApiClass.writePort(ApiClass.PORT0_DATA, status);
             }
             else
             {
                 pb.Image = Resources.switch_on;
                 pb.Tag = string.Format("{0};1", bitIndex);
                 status = Convert.ToByte(status | (0x01 << bitIndex));
-                ApiClass.writePort(0x78, status);
+                ApiClass.writePort(ApiClass.PORT0_DATA, status);
             }
         }
 
@@ -166,21 +166,21 @@ namespace TestUtility
 
             bitIndex = Convert.ToByte(info[0]);
             int action = Convert.ToInt32(info[1]);
-            status = Convert.ToByte(ApiClass.readPort(0x79));
+            status = ApiClass.readPort(ApiClass.PORT1_DATA);
 
             if (action == 1)
             {
                 pb.Image = Resources.switch_off;
                 pb.Tag = string.Format("{0};0", bitIndex);
                 status = Convert.ToByte(status ^ (0x01 << bitIndex));
-                ApiClass.writePort(0x79, status);
+                ApiClass.writePort(ApiClass.PORT1_DATA, status);
             }
             else
             {
                 pb.Image = Resources.switch_on;
                 pb.Tag = string.Format("{0};1", bitIndex);
                 status = Convert.ToByte(status | (0x01 << bitIndex));
-                ApiClass.writePort(0x79, status);
+                ApiClass.writePort(ApiClass.PORT1_DATA, status);
             }
         }
 

@@ -22,7 +22,7 @@ namespace TestUtility
             // The display is cleared and the full text is sent again on each edit, so the module
             // always mirrors the text box. MaxLength 32 matches two rows of 16.
             ApiClass.clrscrLcm();
-            ApiClass.cursorActionLcm(1);
+            ApiClass.cursorActionLcm((int)CursorAction.HomePosition);
             ApiClass.showLcm(textTextBox.Text.Length, new StringBuilder(textTextBox.Text));
             GetCursorPosition();
             logListBox.Items.Insert(0, string.Format(">> {0}", textTextBox.Text));
@@ -53,7 +53,7 @@ namespace TestUtility
             Text = System.Text.Encoding.ASCII.GetString(buffer);
 
             ApiClass.clrscrLcm();
-            ApiClass.cursorActionLcm(1);
+            ApiClass.cursorActionLcm((int)CursorAction.HomePosition);
             // The length argument 16 matches the string length and one full row.
             ApiClass.showLcm(16, new StringBuilder("Galleren LCMDemo"));
             GetCursorPosition();

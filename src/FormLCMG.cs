@@ -11,7 +11,7 @@ namespace TestUtility
         /// Indexed [column, row], with columns 0–99 across and rows 0–15 down. It is filled in
         /// Load, so nothing may read it before the form has loaded.
         /// </summary>
-        private Label[,] arrImgLabel = new Label[graphicsX, 16];
+        private Label[,] arrImgLabel = new Label[graphicsX, graphicsY];
         /// <summary>
         /// Read on every mouse move, so pen or eraser follows the modifier keys held at that
         /// moment.
@@ -186,7 +186,7 @@ namespace TestUtility
             {
                 temp = 0;
 
-                for (x = 0; x < 16; x++)
+                for (x = 0; x < graphicsY; x++)
                 {
                     // Gives 0 for rows 0–7 and 1 for rows 8–15.
                     b = x / 8;
@@ -273,7 +273,7 @@ namespace TestUtility
             // image, so only one arrow is shown at a time.
             switch (ApiClass.getKeyLcm())
             {
-                case 1:
+                case (int)eButtons.Up:
                     graphicsPanel.Invoke(new MethodInvoker(() =>
                     {
                         clearButton_Click(clearButton, null);
@@ -294,7 +294,7 @@ namespace TestUtility
                         sendButton_Click(sendButton, null);
                     }));
                     break;
-                case 2:
+                case (int)eButtons.Down:
                     graphicsPanel.Invoke(new MethodInvoker(() =>
                     {
                         clearButton_Click(clearButton, null);
@@ -312,7 +312,7 @@ namespace TestUtility
                         sendButton_Click(sendButton, null);
                     }));
                     break;
-                case 4:
+                case (int)eButtons.Left:
                     graphicsPanel.Invoke(new MethodInvoker(() =>
                     {
                         clearButton_Click(clearButton, null);
@@ -330,7 +330,7 @@ namespace TestUtility
                         sendButton_Click(sendButton, null);
                     }));
                     break;
-                case 3:
+                case (int)eButtons.Right:
                     graphicsPanel.Invoke(new MethodInvoker(() =>
                     {
                         clearButton_Click(clearButton, null);
@@ -388,7 +388,7 @@ namespace TestUtility
                     {
                         temp = 0;
 
-                        for (x = 0; x < 16; x++)
+                        for (x = 0; x < graphicsY; x++)
                         {
                             b = x / 8;
 

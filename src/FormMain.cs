@@ -108,11 +108,11 @@ namespace TestUtility
                 case 0:                //No Module
                     MessageBox.Show("No any LCM Module detect", "Module Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
-                case 5:                //No Graphics Mode
+                case ApiClass.CHARMODE:     //No Graphics Mode
                     FormLCM _formLCM = new FormLCM();
                     _formLCM.ShowDialog();
                     break;
-                case 6:                //Graphics Mode
+                case ApiClass.GRAPHICMODE:  //Graphics Mode
                     FormLCMG _formLCMG = new FormLCMG();
                     _formLCMG.ShowDialog();
                     break;
