@@ -49,7 +49,7 @@ namespace TestUtility {
         } else {
           ApiClass.set_chassis_open( 0 );
         }
-      } catch ( Exception exceptionErr ) {
+      } catch ( Exception ) {
         MessageBox.Show( "Set Chassis Open Error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
       }
     }
@@ -66,7 +66,7 @@ namespace TestUtility {
         } else {
           disabledButton.Checked = true;
         }
-      } catch ( Exception exceptionErr ) {
+      } catch ( Exception ) {
         MessageBox.Show( "Get Chassis Open Status Error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
       }
 

@@ -33,7 +33,7 @@ namespace TestUtility
         {
             // Only digits, space, backspace and ASCII letters pass. Any other key is marked
             // handled so it never reaches the text box or the display.
-            if (((e.KeyChar < (char)48) || (e.KeyChar > (char)57)) && (e.KeyChar != (char)8) && (e.KeyChar != (char)32) && ((e.KeyChar < (char)65) || (e.KeyChar > (char)90)) && ((e.KeyChar < (char)97) || (e.KeyChar > (char)122)))
+            if (((e.KeyChar < '0') || (e.KeyChar > '9')) && (e.KeyChar != '\b') && (e.KeyChar != ' ') && ((e.KeyChar < 'A') || (e.KeyChar > 'Z')) && ((e.KeyChar < 'a') || (e.KeyChar > 'z')))
             {
                 e.Handled = true;
             }

@@ -462,7 +462,7 @@ namespace TestUtility
         /// </summary>
         private void openButton_Click(object sender, EventArgs e)
         {
-            int i, x, y, _x, _y;
+            int x, y, _x, _y;
             string[] _xy;
             byte _data;
             byte[,] arrByte = new byte[graphicsX, 2];

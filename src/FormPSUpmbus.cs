@@ -200,7 +200,7 @@ namespace TestUtility
         /// </summary>
         private void getTimer_Tick(object sender, EventArgs e)
         {
-            if (this.getTimerFlag == true)
+            if (this.getTimerFlag)
                 return;
             this.getTimerFlag = true;
             this.displayInfo();

@@ -81,7 +81,7 @@ namespace TestUtility
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(FormWDT));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormWDT));
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.wdtStopButton = new System.Windows.Forms.Button();
 			this.wdtStartButton = new System.Windows.Forms.Button();
@@ -123,18 +123,12 @@ namespace TestUtility
 			this.wdtValueLabel.TabIndex = 12;
 			this.wdtValueLabel.Text = "value = 1~255";
 			this.wdtValue.Location = new System.Drawing.Point(134, 34);
-			int[] bits = new int[4];
-			bits[0] = 255;
-			this.wdtValue.Maximum = new decimal(bits);
-			int[] bits2 = new int[4];
-			bits2[0] = 1;
-			this.wdtValue.Minimum = new decimal(bits2);
+			this.wdtValue.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+			this.wdtValue.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
 			this.wdtValue.Name = "wdtValue";
 			this.wdtValue.Size = new System.Drawing.Size(97, 25);
 			this.wdtValue.TabIndex = 11;
-			int[] bits3 = new int[4];
-			bits3[0] = 1;
-			this.wdtValue.Value = new decimal(bits3);
+			this.wdtValue.Value = new decimal(new int[] { 1, 0, 0, 0 });
 			this.wdtLabel.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.wdtLabel.Font = new System.Drawing.Font("Arial", 18f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,
 				(byte)0);
@@ -152,7 +146,7 @@ namespace TestUtility
 			base.Controls.Add(this.panel1);
 			this.Font = new System.Drawing.Font("Arial", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			this.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+			this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			base.Name = "FormWDT";
